@@ -1,0 +1,11 @@
+namespace MainMenu
+{
+    /// <summary>
+    /// What the main menu's panels ask of the menu.
+    /// </summary>
+    public interface IMainMenuPresenter
+    {
+        void OpenComingSoom();
+        void ShowLevelSelectionPanel(int _campaign);
+    }
+}
