@@ -3,7 +3,8 @@ using UnityEngine;
 namespace MainMenu
 {
     /// <summary>
-    /// The main menu's view: the objects set in the menu's scene, and the presenter that the panels ask.
+    /// The main menu's view: the objects set in the menu's scene, and the presenter that the panels ask,
+    /// created when the engine wakes the view.
     /// </summary>
     public class MainMenuView : MonoBehaviour
     {
@@ -11,6 +12,15 @@ namespace MainMenu
         public IMainMenuPresenter presenter;
         public GameObject marketButton;
         public GameObject topPanel;
+        public CampaignSelectionPanelRoot campaignSelectionPanel;
+        public GameObject levelSelectionPanel;
+        public GameObject comingSoonPanel;
+
+        private void Awake()
+        {
+            instance = this;
+            presenter = new MainMenuPresenter(this);
+        }
 
         /// <summary>
         /// Shows or hides the market button.
