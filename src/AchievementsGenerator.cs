@@ -184,9 +184,9 @@ public static class AchievementsGenerator
         // level's entries.
         _data.bonusLevelComplete = 400;
 
-        // _refLevelName must have an entry in achievementContainerList, because the lookup returns
-        // null when it has none and the logged error above does not stop this line from running.
-        List<GameData.PacketAchievementData> achievements = GetAchievementDataConatiner(_refLevelName).achievements;
+        // A level with no entry in achievementContainerList gets no targets.
+        AchievementGeneratorDataContainer _target = GetAchievementDataConatiner(_refLevelName);
+        List<GameData.PacketAchievementData> achievements = _target != null ? _target.achievements : new List<GameData.PacketAchievementData>();
         foreach( GameData.PacketAchievementData ach in achievements)
         {
             _data.AddTargetAchievement(ach);

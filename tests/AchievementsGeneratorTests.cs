@@ -54,6 +54,9 @@ public class AchievementsGeneratorTests
         Assert.Equal(AchievementsGenerator.GetAchievementDataConatiner("level_1002").achievements, data.targetAchievements);
         Assert.Equal(400, data.bonusLevelComplete);
         Assert.Equal("", ReadConsole(() => AchievementsGenerator.SetupAchievementsBeforeGameForCurrentGameLevel(data, "level_1001")));
+
+        ReadConsole(() => AchievementsGenerator.SetupAchievementsBeforeGameForCurrentGameLevel(data, "level_9999"));
+        Assert.Empty(data.targetAchievements);
     }
 
     [Fact]
