@@ -113,7 +113,7 @@ public static class AchievementsGenerator
     }
 
    
-    public static AchievementGeneratorDataContainer GetAchievementDataConatiner(string _refLevelName)
+    public static AchievementGeneratorDataContainer GetAchievementDataContainer(string _refLevelName)
     {
         // If two entries share a level name, the first one in list order is used.
         AchievementGeneratorDataContainer[] _targetDataContainer = AchievementsGenerator.achievementContainerList.Where(x=>x.refLevelName == _refLevelName).ToArray();
@@ -143,7 +143,7 @@ public static class AchievementsGenerator
         // Levels with no entry here keep an empty objective set after the clear.
         foreach ( string levelName in data.levels.Keys)
         {
-            AchievementGeneratorDataContainer _target = AchievementsGenerator.GetAchievementDataConatiner(levelName);
+            AchievementGeneratorDataContainer _target = AchievementsGenerator.GetAchievementDataContainer(levelName);
             if(_target != null)
             {
                 List<GameData.PacketAchievementData> achievements = _target.achievements;
@@ -185,7 +185,7 @@ public static class AchievementsGenerator
         _data.bonusLevelComplete = 400;
 
         // A level with no entry in achievementContainerList gets no targets.
-        AchievementGeneratorDataContainer _target = GetAchievementDataConatiner(_refLevelName);
+        AchievementGeneratorDataContainer _target = GetAchievementDataContainer(_refLevelName);
         List<GameData.PacketAchievementData> achievements = _target != null ? _target.achievements : new List<GameData.PacketAchievementData>();
         foreach( GameData.PacketAchievementData ach in achievements)
         {

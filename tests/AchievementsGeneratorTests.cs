@@ -51,7 +51,7 @@ public class AchievementsGeneratorTests
         string log = ReadConsole(() => AchievementsGenerator.SetupAchievementsBeforeGameForCurrentGameLevel(data, "level_1002"));
 
         Assert.Contains("level_1002", log);
-        Assert.Equal(AchievementsGenerator.GetAchievementDataConatiner("level_1002").achievements, data.targetAchievements);
+        Assert.Equal(AchievementsGenerator.GetAchievementDataContainer("level_1002").achievements, data.targetAchievements);
         Assert.Equal(400, data.bonusLevelComplete);
         Assert.Equal("", ReadConsole(() => AchievementsGenerator.SetupAchievementsBeforeGameForCurrentGameLevel(data, "level_1001")));
 
@@ -62,11 +62,11 @@ public class AchievementsGeneratorTests
     [Fact]
     public void ContainerLookupFindsEntryOrNull()
     {
-        AchievementsGenerator.AchievementGeneratorDataContainer entry = AchievementsGenerator.GetAchievementDataConatiner("level_1005");
+        AchievementsGenerator.AchievementGeneratorDataContainer entry = AchievementsGenerator.GetAchievementDataContainer("level_1005");
 
         Assert.Same(AchievementsGenerator.achievementContainerList[4], entry);
         Assert.Equal(MainInGameLogic.WhatToDoAchievement.DoHeadshots, entry.achievements[1].achievementType);
-        Assert.Null(AchievementsGenerator.GetAchievementDataConatiner("level_9999"));
+        Assert.Null(AchievementsGenerator.GetAchievementDataContainer("level_9999"));
     }
 
     [Fact]
