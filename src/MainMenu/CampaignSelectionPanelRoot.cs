@@ -83,7 +83,7 @@ namespace MainMenu
             // currently support only 1 campaign :)
             if (GetCurrentIndex() > 1)
             {
-                presenter.OpenComingSoom();
+                presenter.OpenComingSoon();
                 Debug.Log("GetCurrentIndex() > 1", false, null);
             }
             else

@@ -5,7 +5,7 @@ namespace MainMenu
     /// </summary>
     public interface IMainMenuPresenter
     {
-        void OpenComingSoom();
+        void OpenComingSoon();
         void ShowLevelSelectionPanel(int _campaign);
     }
 }

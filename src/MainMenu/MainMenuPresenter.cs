@@ -30,7 +30,7 @@ namespace MainMenu
         /// <summary>
         /// Shows the "coming soon" panel.
         /// </summary>
-        public void OpenComingSoom()
+        public void OpenComingSoon()
         {
             view.comingSoonPanel.SetActive(true);
         }
