@@ -146,8 +146,7 @@ public static class AchievementsGenerator
             AchievementGeneratorDataContainer _target = AchievementsGenerator.GetAchievementDataContainer(levelName);
             if(_target != null)
             {
-                List<GameData.PacketAchievementData> achievements = _target.achievements;
-                foreach( GameData.PacketAchievementData achievement in achievements)
+                foreach( GameData.PacketAchievementData achievement in _target.achievements)
                 {
                     // Objectives are keyed by achievement type, so each type appears at most once
                     // per level, and a level's list must not repeat a type.
@@ -160,8 +159,7 @@ public static class AchievementsGenerator
 
     private static void ClearLevelsObjectives(GameData data)
     {
-        Dictionary< string,GameData.Level> levels = data.levels;
-        foreach(KeyValuePair<string, GameData.Level> pair in levels)
+        foreach(KeyValuePair<string, GameData.Level> pair in data.levels)
         {
             pair.Value.objectives.Clear();
         }
